@@ -307,7 +307,7 @@ namespace WeldeZa.Win
 
                 string[] pathParts = Path.GetFileNameWithoutExtension(fileInfoZip.Name).Split('_');
                 
-                if (pathParts.Length > 0 && pathParts[1] == "M")
+                if (pathParts.Length > 1 && pathParts[1] == "M")
                 {
                     string directorioRecurso = Path.Combine(@"UPDATES\MASTER",
                         Path.GetFileNameWithoutExtension(fileInfoZip.FullName));
@@ -347,17 +347,13 @@ namespace WeldeZa.Win
                         StopProgress();
                     }
                 }
-                else if (pathParts.Length > 0 && pathParts[1] == "A")
+                else if (pathParts.Length > 1 && pathParts[1] == "A")
                 {
                     string pathMergeCurrent = Path.Combine(@"UPDATES\ACTUALIZADOR",
                         Path.GetFileNameWithoutExtension(fileInfoZip.FullName));
                     string pathMergeFull =
                         Path.Combine(ManagerUtil.Variables.RutaInstalacionECB_CONT, pathMergeCurrent);
 
-                    string[] subPathsDll = ManagerUtil.GetSubFoldersRegister(pathMergeFull, "DLL");
-                    
-                    string[] subPathsBat = ManagerUtil.GetSubFoldersRegister(pathMergeFull, "BAT");
-                    
                     UpdateProgress("Descargando actualización...");
 
                     bool downloadResult;
@@ -365,6 +361,10 @@ namespace WeldeZa.Win
 
                     if (downloadOk)
                     {
+                        string[] subPathsDll = ManagerUtil.GetSubFoldersRegister(pathMergeFull, "DLL");
+                    
+                        string[] subPathsBat = ManagerUtil.GetSubFoldersRegister(pathMergeFull, "BAT");
+                    
                         // Force close ec
                         bool byForceEcClosed = ManagerUtil.CloseThirdPartyApp("Ecb-Cont");
                         
