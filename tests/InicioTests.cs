@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WeldeZa.Util;
+using Xunit;
+
+namespace WeldeZa.Win.Tests
+{
+    public class InicioTests : PruebaInstalacion
+    {
+        [Fact]
+        public void AlIniciarVaciaLasCarpetasTomaElConfigYListaLosFrameworks()
+        {
+            string anterior = Path.Combine(Instalacion, "UPDATES", "ACTUALIZADOR", "anterior_A_1");
+            Directory.CreateDirectory(anterior);
+            File.WriteAllText(Path.Combine(anterior, "leeme.txt"), "");
+            string config = CopiarConfig();
+
+            using (FormUpdate form = new FormUpdate())
+            {
+                Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(Instalacion, "UPDATES", "ACTUALIZADOR")));
+                Assert.True(Directory.Exists(Path.Combine(Instalacion, "UPDATES", "MASTER")));
+                Assert.Equal(config, Control<TextBox>(form, "textPathConfig").Text);
+                Assert.Equal(new[] { "Framework v4.0.30319", "OTRO (regsvr32)" },
+                    Control<ComboBox>(form, "comboBoxFrmwkPath").Items.Cast<KeyValuePair<string, string>>().Select(i => i.Value));
+            }
+        }
+
+        [Fact]
+        public void LaClaveDeSoporteHabilitaElMenuYOtraSeRechaza()
+        {
+            using (Dialogos dialogos = new Dialogos())
+            using (FormUpdate form = new FormUpdate())
+            {
+                ManagerUtil.Variables.HabilitaMenuAdministrador = false;
+                Control<TextBox>(form, "textBoxPswdAdminAccess").Text = "otra";
+                Invocar(form, "buttonAdminAccess_Click");
+                Assert.Equal(new[] { "Error al intentar acceder, intente con otra clave!" }, dialogos.Textos);
+                Assert.False(ManagerUtil.Variables.HabilitaMenuAdministrador);
+
+                Control<TextBox>(form, "textBoxPswdAdminAccess").Text = "Soporte2026 ";
+                Invocar(form, "buttonAdminAccess_Click");
+                Assert.True(ManagerUtil.Variables.HabilitaMenuAdministrador);
+                Assert.Single(dialogos.Textos);
+            }
+        }
+    }
+}
