@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using WeldeZa.Win;
@@ -136,11 +137,27 @@ namespace WeldeZa.Util
             foreach (Process process in Process.GetProcessesByName(name))
             {
                 process.CloseMainWindow();
-                if (!process.WaitForExit(3000))
+            }
+
+            if (!WaitForExitByName(name))
+            {
+                foreach (Process process in Process.GetProcessesByName(name).Where(p => !p.HasExited))
                 {
                     process.Kill();
-                    process.WaitForExit(3000);
                 }
+
+                WaitForExitByName(name);
+            }
+
+            return Process.GetProcessesByName(name).Length == 0;
+        }
+
+        //ESPERA HASTA 5 SEGUNDOS A QUE NO QUEDE NINGUN PROCESO CON ESE NOMBRE (TAMBIEN LOS QUE NO INICIO ESTE PROGRAMA)
+        private static bool WaitForExitByName(string name)
+        {
+            for (int i = 0; i < 50 && Process.GetProcessesByName(name).Length > 0; i++)
+            {
+                Thread.Sleep(100);
             }
 
             return Process.GetProcessesByName(name).Length == 0;
