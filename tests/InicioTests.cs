@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WeldeZa.Util;
 using Xunit;
@@ -24,6 +26,25 @@ namespace WeldeZa.Win.Tests
                 Assert.Equal(config, Control<TextBox>(form, "textPathConfig").Text);
                 Assert.Equal(new[] { "Framework v4.0.30319", "OTRO (regsvr32)" },
                     Control<ComboBox>(form, "comboBoxFrmwkPath").Items.Cast<KeyValuePair<string, string>>().Select(i => i.Value));
+            }
+        }
+
+        [Fact]
+        public void UnaSegundaCopiaTerminaYLaPrimeraSigue()
+        {
+            // El programa se inicia como lo hace el README: con la copia del runtime que lleva su nombre
+            string programa = Path.Combine(Stubs, "..", "..", "src", "bin", "Debug", "net48", "WeldeZa.Win");
+            Process primera = Process.Start(programa, "\"" + programa + ".exe\"");
+            try
+            {
+                Thread.Sleep(3000);
+                Process segunda = Process.Start(programa, "\"" + programa + ".exe\"");
+                Assert.True(segunda.WaitForExit(10000));
+                Assert.False(primera.HasExited);
+            }
+            finally
+            {
+                primera.Kill();
             }
         }
 
