@@ -139,17 +139,17 @@ namespace WeldeZa.Util
                 process.CloseMainWindow();
             }
 
-            if (!WaitForExitByName(name))
+            if (WaitForExitByName(name))
             {
-                foreach (Process process in Process.GetProcessesByName(name).Where(p => !p.HasExited))
-                {
-                    process.Kill();
-                }
-
-                WaitForExitByName(name);
+                return true;
             }
 
-            return Process.GetProcessesByName(name).Length == 0;
+            foreach (Process process in Process.GetProcessesByName(name).Where(p => !p.HasExited))
+            {
+                process.Kill();
+            }
+
+            return WaitForExitByName(name);
         }
 
         //ESPERA HASTA 5 SEGUNDOS A QUE NO QUEDE NINGUN PROCESO CON ESE NOMBRE (TAMBIEN LOS QUE NO INICIO ESTE PROGRAMA)
