@@ -27,12 +27,10 @@ namespace WeldeZa.Win.Tests
             Consultar("DROP TABLE IF EXISTS prueba_actualizacion");
             CopiarConfig();
             string origen = Path.Combine(Instalacion, "UPDATES", "origen");
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(origen).FullName, "leeme.txt"), "nuevo");
-            Directory.CreateDirectory(Path.Combine(origen, "SQL"));
-            File.WriteAllText(Path.Combine(origen, "SQL", "001.sql"), "CREATE TABLE prueba_actualizacion (id int);");
+            Escribir(Path.Combine(origen, "leeme.txt"), "nuevo");
+            Escribir(Path.Combine(origen, "SQL", "001.sql"), "CREATE TABLE prueba_actualizacion (id int);");
             CompilarDll(Path.Combine(origen, "DLL"));
-            Directory.CreateDirectory(Path.Combine(origen, "BAT"));
-            File.WriteAllText(Path.Combine(origen, "BAT", "a.bat"), "echo a");
+            Escribir(Path.Combine(origen, "BAT", "a.bat"), "echo a");
             string zip = CrearZip("paquete_A_1.zip", origen);
             Directory.Delete(origen, true);
             Process aplicacion = Process.Start(Path.Combine(Stubs, "Ecb-Cont.exe"));

@@ -14,9 +14,7 @@ namespace WeldeZa.Win.Tests
         [Fact]
         public void AlIniciarVaciaLasCarpetasTomaElConfigYListaLosFrameworks()
         {
-            string anterior = Path.Combine(Instalacion, "UPDATES", "ACTUALIZADOR", "anterior_A_1");
-            Directory.CreateDirectory(anterior);
-            File.WriteAllText(Path.Combine(anterior, "leeme.txt"), "");
+            Escribir(Path.Combine(Instalacion, "UPDATES", "ACTUALIZADOR", "anterior_A_1", "leeme.txt"), "");
             string config = CopiarConfig();
 
             using (FormUpdate form = new FormUpdate())

@@ -104,6 +104,14 @@ namespace WeldeZa.Win.Tests
             }
         }
 
+        // Escribe el archivo y crea su carpeta si falta
+        protected static string Escribir(string ruta, string contenido)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(ruta));
+            File.WriteAllText(ruta, contenido);
+            return ruta;
+        }
+
         protected static string CopiarConfig()
         {
             string config = Path.Combine(Instalacion, "ECBWIN", "config_test.ini");

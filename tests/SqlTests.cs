@@ -10,10 +10,7 @@ namespace WeldeZa.Win.Tests
     {
         private static string Script(string nombre, string sql)
         {
-            string ruta = Path.Combine(Instalacion, "SQL", nombre);
-            Directory.CreateDirectory(Path.GetDirectoryName(ruta));
-            File.WriteAllText(ruta, sql);
-            return ruta;
+            return Escribir(Path.Combine(Instalacion, "SQL", nombre), sql);
         }
 
         [Fact]
