@@ -194,9 +194,12 @@ namespace WeldeZa.Win
             }
             else // else SYSTEM POR FALTA DE PARAMETROS DE FRAMWORK: versión o patch
             {
-                ManagerUtil.GetDllInfo(Path.GetFileName(dllName));
-                MessageBox.Show(
-                    @"[DLL/Binario] esta registrado correctamente! Verifique archivo de registro con el nombre del [DLL/Binario]...");
+                if (ManagerUtil.GetDllInfo(Path.GetFileName(dllName)))
+                    MessageBox.Show(
+                        @"[DLL/Binario] esta registrado correctamente! Verifique archivo de registro con el nombre del [DLL/Binario]...");
+                else
+                    MessageBox.Show(
+                        @"[DLL/Binario] no existe en el registro o no esta registrada correctamente!");
             }
         }
 

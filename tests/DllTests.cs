@@ -82,7 +82,7 @@ namespace WeldeZa.Win.Tests
                 foreach (string boton in botones.Concat(new[] { "buttonVerifyDll_Click" }))
                     Invocar(form, boton);
 
-                Assert.Equal(new[] { "", "", Registrado }, dialogos.Textos.Take(3));
+                Assert.Equal(new[] { "", "", "[DLL/Binario] no existe en el registro o no esta registrada correctamente!" }, dialogos.Textos.Take(3));
                 Assert.All(dialogos.Textos.Skip(3).Take(2), t => Assert.StartsWith("No se pudo cargar el modulo", t));
                 Assert.Equal(new[] { "Debe existir una ruta del componente [DLL/Binario] valido para continuar!",
                     "Debe existir una ruta del componente [DLL/Binario] valido para continuar!",

@@ -102,10 +102,10 @@ namespace WeldeZa.Util
             return encontrados;
         }
 
-        public static void GetDllInfo(string dllFileName)
+        public static bool GetDllInfo(string dllFileName)
         {
-            WriteRegistryLog(dllFileName, clave => string.Equals(Path.GetFileName(Convert.ToString(clave.GetValue(string.Empty))),
-                dllFileName, StringComparison.OrdinalIgnoreCase));
+            return WriteRegistryLog(dllFileName, clave => string.Equals(Path.GetFileName(Convert.ToString(clave.GetValue(string.Empty))),
+                dllFileName, StringComparison.OrdinalIgnoreCase)) > 0;
         }
 
         public static void OpenFileLocation(string folder)
