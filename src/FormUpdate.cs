@@ -340,6 +340,20 @@ namespace WeldeZa.Win
                                 string masterCustomeArgs = pathMasterCurr + ";" + fileInfoZip.FullName; //Argumentos personalizados suceptibles de cambiar
                                 ManagerUtil.RunThirdPartyApp(setupExe.FullName,managerBussiness.ThirdPartyAppClosed_Event, masterCustomeArgs);
                             }
+                            else
+                            {
+                                MessageBox.Show(
+                                    @"No se pudo completar la Actualización. Intente cerrar este aplicativo y volver a abrir ECB-CONT. Si el problema persiste contacte a mesa de ayuda!",
+                                    @"Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                StopProgress();
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show(
+                                @"No se pudo completar la Actualización. Intente cerrar este aplicativo y volver a abrir ECB-CONT. Si el problema persiste contacte a mesa de ayuda!",
+                                @"Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            StopProgress();
                         }
                     }
                     else
@@ -399,6 +413,13 @@ namespace WeldeZa.Win
                             ManagerUtil.DeleteFolder(pathMergeFull);                            
                             ManagerUtil.DeleteFile(fileInfoZip.FullName);
                         
+                            StopProgress();
+                        }
+                        else
+                        {
+                            MessageBox.Show(
+                                @"No se pudo completar la Actualización. Intente cerrar este aplicativo y volver a abrir ECB-CONT. Si el problema persiste contacte a mesa de ayuda!",
+                                @"Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             StopProgress();
                         }
                     }
