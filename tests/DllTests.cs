@@ -8,6 +8,7 @@ namespace WeldeZa.Win.Tests
     public class DllTests : PruebaInstalacion
     {
         private const string Registrado = "[DLL/Binario] esta registrado correctamente! Verifique archivo de registro con el nombre del [DLL/Binario]...";
+        private const string NoRegistrado = "[DLL/Binario] no existe en el registro o no esta registrada correctamente!";
         private static readonly string Log = Path.Combine(Instalacion, "Componentes", "cambio_registroW10", "Log");
 
         [Fact]
@@ -27,7 +28,7 @@ namespace WeldeZa.Win.Tests
 
                 Assert.Equal(new[] { "Se registraron correctamente 1 tipos\n", Registrado,
                         "Se anulo correctamente el registro de 1 tipos\n",
-                        "[DLL/Binario] no existe en el registro o no esta registrada correctamente!" },
+                        NoRegistrado },
                     dialogos.Textos.Select(t => t.Replace("\r", "")));
                 Assert.Contains("Class = ClasePruebaCom", registro);
                 Assert.Contains("RuntimeVersion = v4.0.30319", registro);
@@ -82,7 +83,7 @@ namespace WeldeZa.Win.Tests
                 foreach (string boton in botones.Concat(new[] { "buttonVerifyDll_Click" }))
                     Invocar(form, boton);
 
-                Assert.Equal(new[] { "", "", "[DLL/Binario] no existe en el registro o no esta registrada correctamente!" }, dialogos.Textos.Take(3));
+                Assert.Equal(new[] { "", "", NoRegistrado }, dialogos.Textos.Take(3));
                 Assert.All(dialogos.Textos.Skip(3).Take(2), t => Assert.StartsWith("No se pudo cargar el modulo", t));
                 Assert.Equal(new[] { "Debe existir una ruta del componente [DLL/Binario] valido para continuar!",
                     "Debe existir una ruta del componente [DLL/Binario] valido para continuar!",
