@@ -287,9 +287,9 @@ namespace WeldeZa.Win
                 labelBigMessage.Text = @"ECB-CONT by Minerex Calleria";
 
             if (progressBarLoading.InvokeRequired)
-                progressBarLoading.BeginInvoke((Action)(() => { progressBarLoading.Value = 180; }));
+                progressBarLoading.BeginInvoke((Action)(() => { progressBarLoading.Value = progressBarLoading.Maximum; }));
             else
-                progressBarLoading.Value = 180;
+                progressBarLoading.Value = progressBarLoading.Maximum;
 
             MessageBox.Show(@"Fin de la actualización", "Información", MessageBoxButtons.OK,
                 MessageBoxIcon.Information);
