@@ -260,7 +260,7 @@ namespace WeldeZa.Win
                 labelMessageProgress.Text = message;
         }
         
-        public void StarProgress()
+        public void StartProgress()
         {
             if (linkLabelOpenApp.InvokeRequired)
                 linkLabelOpenApp.BeginInvoke((Action)(() => { linkLabelOpenApp.Enabled = false; }));
@@ -306,7 +306,7 @@ namespace WeldeZa.Win
             
             if (fileInfoZip != null)
             {
-                StarProgress();
+                StartProgress();
 
                 string[] pathParts = Path.GetFileNameWithoutExtension(fileInfoZip.Name).Split('_');
                 
