@@ -18,11 +18,11 @@ namespace WeldeZa.Win
         static void Main()
         {
             //VALIDACION PARA QUE SOLO ABRA UNA INSTANCIA DE LA APLICACION
-            var appAlreadyRunnig = Process.GetCurrentProcess().ProcessName;
+            var currentProcessName = Process.GetCurrentProcess().ProcessName;
             // Counts every process with this executable's name, including this one, so a count
             // above one means another copy is already open; a copy run from a different path under
             // the same name also counts.
-            if (Process.GetProcesses().Count(p => p.ProcessName == appAlreadyRunnig) > 1)
+            if (Process.GetProcesses().Count(p => p.ProcessName == currentProcessName) > 1)
             {
                 // The second copy exits without a message and leaves the running window as it is.
                 return;
