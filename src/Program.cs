@@ -69,9 +69,9 @@ namespace WeldeZa.Win
                 List<FileInfo> listFileConfig = ManagerUtil.GetFiles(ManagerUtil.Variables.RutaInstalacionECB_CONT + "\\ECBWIN", "config", "ini");
                 // Walks the form by control names and tab indexes; renaming a control or
                 // reordering its tabs makes this cast fail or return null.
-                TabControl tabControl1 = (TabControl)((TabControl)formUpdate.Controls["tabControlMain"]).TabPages[1].Controls["tabControlRegister"];
-                TextBox textPathConfig = (TextBox)tabControl1.TabPages[0].Controls[0].Controls["textPathConfig"];
-                ComboBox comboFrmwPath = (ComboBox)tabControl1.TabPages[1].Controls[0].Controls["comboBoxFrmwkPath"];
+                TabControl tabControlRegister = (TabControl)((TabControl)formUpdate.Controls["tabControlMain"]).TabPages[1].Controls["tabControlRegister"];
+                TextBox textPathConfig = (TextBox)tabControlRegister.TabPages[0].Controls[0].Controls["textPathConfig"];
+                ComboBox comboFrmwPath = (ComboBox)tabControlRegister.TabPages[1].Controls[0].Controls["comboBoxFrmwkPath"];
 
                 //SI TRAE LOS DATOS DE EL FICHERO ASIGNELOS PARA MOSTRAR
                 if (listFileConfig.Count > 0)
