@@ -125,7 +125,7 @@ namespace WeldeZa.Win
         {
             string pathDll = txtPathDll.Text;
             string pathCodeBase = txtPathCodeBase.Text;
-            string frmkWorkPath = comboBoxFrmwkPath.SelectedValue.ToString();
+            string frameworkPath = comboBoxFrmwkPath.SelectedValue.ToString();
             string resultOk = null;
             string resultError = null;
             bool result = false;
@@ -147,18 +147,18 @@ namespace WeldeZa.Win
                         return;
                     }
 
-                    result = managerBussiness.RegisterDllComponentByFrameWork(frmkWorkPath, pathDll, pathCodeBase,
+                    result = managerBussiness.RegisterDllComponentByFrameWork(frameworkPath, pathDll, pathCodeBase,
                         ref resultOk, ref resultError);
                 }
                 else
                 {
-                    result = managerBussiness.RegisterDllComponentByFrameWork(frmkWorkPath, pathDll, ref resultOk,
+                    result = managerBussiness.RegisterDllComponentByFrameWork(frameworkPath, pathDll, ref resultOk,
                         ref resultError);
                 }
             }
             else // else SYSTEM POR FALTA DE PARAMETROS DE FRAMWORK: versión o patch
             {
-                result = managerBussiness.RegisterDllComponentBySystem(frmkWorkPath, pathDll, checkBox64x.Checked,
+                result = managerBussiness.RegisterDllComponentBySystem(frameworkPath, pathDll, checkBox64x.Checked,
                     ref resultOk, ref resultError);
             }
 
@@ -175,11 +175,11 @@ namespace WeldeZa.Win
             }
 
             string dllName = txtPathDll.Text;
-            string frmworkVersion = comboBoxFrmwkPath.SelectedValue.ToString();
+            string frameworkPath = comboBoxFrmwkPath.SelectedValue.ToString();
 
             if (!comboBoxFrmwkPath.Text.Contains(@"OTRO"))
             {
-                if (managerBussiness.VerifyDllComponent(frmworkVersion, dllName))
+                if (managerBussiness.VerifyDllComponent(frameworkPath, dllName))
                 {
                     MessageBox.Show(
                         @"[DLL/Binario] esta registrado correctamente! Verifique archivo de registro con el nombre del [DLL/Binario]...");
@@ -206,7 +206,7 @@ namespace WeldeZa.Win
         private void buttonUnregisterDll_Click(object sender, EventArgs e)
         {
             string pathDll = txtPathDll.Text;
-            string frmkWorkPath = comboBoxFrmwkPath.SelectedValue.ToString();
+            string frameworkPath = comboBoxFrmwkPath.SelectedValue.ToString();
             string resultOk = null;
             string resultError = null;
             bool result;
@@ -219,7 +219,7 @@ namespace WeldeZa.Win
 
             if (!comboBoxFrmwkPath.Text.Contains(@"OTRO"))
             {
-                result = managerBussiness.UnRegisterDllComponentByFrameWork(frmkWorkPath, pathDll, ref resultOk, ref resultError);
+                result = managerBussiness.UnRegisterDllComponentByFrameWork(frameworkPath, pathDll, ref resultOk, ref resultError);
             }
             else // else SYSTEM POR FALTA DE PARAMETROS DE FRAMWORK: versión o patch
             {
