@@ -320,9 +320,9 @@ namespace WeldeZa.Win
                     UpdateProgress("Descargando actualización...");
 
                     bool downloadResult;
-                    bool uploadFilesResult = ManagerUtil.DecompressFile(fileInfoZip.FullName, pathMasterCurr,out downloadResult);
+                    bool downloadOk = ManagerUtil.DecompressFile(fileInfoZip.FullName, pathMasterCurr,out downloadResult);
 
-                    if (uploadFilesResult)
+                    if (downloadOk)
                     {
                         FileInfo setupExe = ManagerUtil.GetFiles(pathMasterCurr, "setup","exe").FirstOrDefault();
 
