@@ -46,7 +46,7 @@ namespace WeldeZa.Win
                 ManagerUtil.Variables.formUpdateInstancia = formUpdate;
 
                 //DIRECTORIO DONDE SE ACTUALIZAN LOS ARCHIVOS
-                ManagerUtil.Variables.logDirectory = ManagerUtil.Variables.RutaInstalacionECB_CONT + "\\UpdatesApp";
+                ManagerUtil.Variables.updatesDirectory = ManagerUtil.Variables.RutaInstalacionECB_CONT + "\\UpdatesApp";
 
                 //BACKUP2: RUTA DE LA ACTUALIZACION DE MI APLICACION
                 string BackUpPathAct = ManagerUtil.Variables.RutaInstalacionECB_CONT + "\\UPDATES\\ACTUALIZADOR";

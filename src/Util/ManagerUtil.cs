@@ -17,7 +17,7 @@ namespace WeldeZa.Util
         {
             public static string RutaInstalacionECB_CONT;
             public static FormUpdate formUpdateInstancia;
-            public static string logDirectory;
+            public static string updatesDirectory;
             public static string RutaConfigFile;
             public static bool HabilitaMenuAdministrador;
         }
