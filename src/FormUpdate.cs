@@ -174,12 +174,12 @@ namespace WeldeZa.Win
                 return;
             }
 
-            string dllName = txtPathDll.Text;
+            string pathDll = txtPathDll.Text;
             string frameworkPath = comboBoxFrmwkPath.SelectedValue.ToString();
 
             if (!comboBoxFrmwkPath.Text.Contains(@"OTRO"))
             {
-                if (managerBussiness.VerifyDllComponent(frameworkPath, dllName))
+                if (managerBussiness.VerifyDllComponent(frameworkPath, pathDll))
                 {
                     MessageBox.Show(
                         @"[DLL/Binario] esta registrado correctamente! Verifique archivo de registro con el nombre del [DLL/Binario]...");
@@ -194,7 +194,7 @@ namespace WeldeZa.Win
             }
             else // else SYSTEM POR FALTA DE PARAMETROS DE FRAMWORK: versión o patch
             {
-                if (ManagerUtil.GetDllInfo(Path.GetFileName(dllName)))
+                if (ManagerUtil.GetDllInfo(Path.GetFileName(pathDll)))
                     MessageBox.Show(
                         @"[DLL/Binario] esta registrado correctamente! Verifique archivo de registro con el nombre del [DLL/Binario]...");
                 else
